@@ -62,6 +62,7 @@ namespace BrightIdeasSoftware
     public class ObjectListView : ListView, ISupportInitialize
     {
         private IEnumerable objects;
+        private bool useAlternatingBackColors;
 
         public ObjectListView()
         {
@@ -75,7 +76,18 @@ namespace BrightIdeasSoftware
 
         public OverlayText OverlayText { get; private set; }
 
-        public bool UseAlternatingBackColors { get; set; }
+        /// <summary>
+        /// Rebuilds the list, so that the colours also change when it is set after SetObjects.
+        /// </summary>
+        public bool UseAlternatingBackColors
+        {
+            get { return useAlternatingBackColors; }
+            set
+            {
+                useAlternatingBackColors = value;
+                BuildList(true);
+            }
+        }
 
         public bool UseCellFormatEvents { get; set; }
 

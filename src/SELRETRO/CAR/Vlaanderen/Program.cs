@@ -16,7 +16,16 @@ namespace SELRETRO.CAR.Vlaanderen
             Global.CultureName = CultureInfo.CurrentUICulture.Name;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new frmMain());
+            frmMain mainForm = new frmMain();
+            try
+            {
+                Application.Run(mainForm);
+            }
+            catch (ObjectDisposedException) when (mainForm.IsDisposed)
+            {
+                // frmMain_Load ends the program with Application.Exit when it can't go on; Mono then
+                // has already disposed the form that it goes on to show.
+            }
         }
     }
 }

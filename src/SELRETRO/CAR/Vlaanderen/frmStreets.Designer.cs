@@ -416,6 +416,7 @@ namespace SELRETRO.CAR.Vlaanderen
             this.Name = "frmStreets";
             this.ShowInTaskbar = false;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmStreets_FormClosing);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmStreets_KeyDown);
             this.Load += new System.EventHandler(this.frmStreets_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();

@@ -532,11 +532,11 @@ namespace SELRETRO.CAR.Vlaanderen
                 return;
             }
 
-            if (e.ColumnIndex == 0 && !(sd.Valid_City))
+            if (e.ColumnIndex == 1 && !(sd.Valid_City))
             {
                 e.SubItem.BackColor = System.Drawing.Color.Coral;
             }
-            if (e.ColumnIndex == 1 && !(sd.Valid_Street))
+            if (e.ColumnIndex == 0 && !(sd.Valid_Street))
             {
                 e.SubItem.BackColor = System.Drawing.Color.Coral;
             }
