@@ -35,8 +35,12 @@ namespace SELRETRO.CAR.Vlaanderen
             // A new street starts blank. The city and street may be ones the database lacks, so the
             // two lists also take typed text.
             bool bNew = streetData.Id == -1;
-            cboCity.Text = streetData.City;
-            cboStreet.Text = streetData.Street;
+            cboCity.SelectedIndex = cboCity.FindStringExact(streetData.City ?? "");
+            if (cboCity.SelectedIndex < 0)
+                cboCity.Text = streetData.City;
+            cboStreet.SelectedIndex = cboStreet.FindStringExact(streetData.Street ?? "");
+            if (cboStreet.SelectedIndex < 0)
+                cboStreet.Text = streetData.Street;
             txtXCoord.Text = bNew ? "" : streetData.XCoord.ToString();
             txtYCoord.Text = bNew ? "" : streetData.YCoord.ToString();
             txtIntensity.Text = bNew ? "" : streetData.Intensity.ToString();
