@@ -125,9 +125,12 @@ namespace Microsoft.Office.Interop.Excel
             this.lastColumn = lastColumn;
         }
 
-        private IEnumerable<CellFormat> Formats()
+        private void Apply(Action<CellFormat> format)
         {
-            return Keys().Select(k => sheet.Cell(k.Item1, k.Item2));
+            foreach (Tuple<int, int> key in Keys())
+            {
+                format(sheet.Cell(key.Item1, key.Item2));
+            }
         }
 
         /// <summary>
@@ -154,10 +157,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public void Merge(object Across)
         {
-            foreach (CellFormat cell in Formats())
-            {
-                cell.Merged = true;
-            }
+            Apply(cell => cell.Merged = true);
         }
 
         public Range Rows
@@ -217,37 +217,37 @@ namespace Microsoft.Office.Interop.Excel
         public object HorizontalAlignment
         {
             get { return First.HorizontalAlignment; }
-            set { foreach (CellFormat cell in Formats()) cell.HorizontalAlignment = value; }
+            set { Apply(cell => cell.HorizontalAlignment = value); }
         }
 
         public object Bold
         {
             get { return First.Bold; }
-            set { foreach (CellFormat cell in Formats()) cell.Bold = value; }
+            set { Apply(cell => cell.Bold = value); }
         }
 
         public object Italic
         {
             get { return First.Italic; }
-            set { foreach (CellFormat cell in Formats()) cell.Italic = value; }
+            set { Apply(cell => cell.Italic = value); }
         }
 
         public object Color
         {
             get { return First.Color; }
-            set { foreach (CellFormat cell in Formats()) cell.Color = value; }
+            set { Apply(cell => cell.Color = value); }
         }
 
         public object LineStyle
         {
             get { return First.LineStyle; }
-            set { foreach (CellFormat cell in Formats()) cell.LineStyle = value; }
+            set { Apply(cell => cell.LineStyle = value); }
         }
 
         public object Weight
         {
             get { return First.Weight; }
-            set { foreach (CellFormat cell in Formats()) cell.Weight = value; }
+            set { Apply(cell => cell.Weight = value); }
         }
     }
 }

@@ -31,12 +31,7 @@ namespace BrightIdeasSoftware
 
         internal string GetText(object model)
         {
-            object value = null;
-            System.Reflection.PropertyInfo property = string.IsNullOrEmpty(AspectName) ? null : model.GetType().GetProperty(AspectName);
-            if (property != null)
-            {
-                value = property.GetValue(model, null);
-            }
+            object value = model.GetType().GetProperty(AspectName)?.GetValue(model, null);
             return value == null ? "" : value.ToString();
         }
     }
@@ -140,10 +135,8 @@ namespace BrightIdeasSoftware
                 }
                 for (int i = 0; i < Columns.Count; i++)
                 {
-                    OLVColumn column = Columns[i] as OLVColumn;
-                    string text = column == null ? "" : column.GetText(model);
-                    ListViewItem.ListViewSubItem subItem = (i == 0) ? item.SubItems[0] : item.SubItems.Add(text);
-                    subItem.Text = text;
+                    ListViewItem.ListViewSubItem subItem = (i == 0) ? item.SubItems[0] : item.SubItems.Add("");
+                    subItem.Text = ((OLVColumn)Columns[i]).GetText(model);
                     subItem.BackColor = item.BackColor;
                     if (UseCellFormatEvents && FormatCell != null)
                     {
