@@ -76,7 +76,6 @@ namespace SELRETRO.CAR.Vlaanderen
         {
             int year;
             int.TryParse(txtYear.Text, out year);
-            Global.CalcYear = year;
 
             // getEmissionResult warns itself before it gives null; the lists are then emptied.
             resultList = ResultData.getEmissionResult(SDList, year,
