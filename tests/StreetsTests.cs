@@ -143,6 +143,68 @@ namespace SELRETRO.CAR.Vlaanderen.Tests
             }
         }
 
+        [Fact]
+        public void TheStreetDialogWritesChangesIntoTheRowAndAddsOnlyAStreetWithACity()
+        {
+            StreetData.WriteStreetDataToTextFile(carFile, new List<StreetData> { Street("Gent", "Kortrijksesteenweg") });
+            frmStreets frm = OpenStreets();
+            try
+            {
+                Helpers.Field<ObjectListView>(frm, "olvDetails").Items[0].Selected = true;
+                ToolStripButton edit = Helpers.Field<ToolStripButton>(frm, "tsbEdit");
+                AnswerStreetDialog(edit, dialog => { });
+                Assert.False(frm.bChanges);
+
+                AnswerStreetDialog(edit, dialog => Helpers.Field<TextBox>(dialog, "txtIntensity").Text = "20000");
+                Assert.Equal(20000, frm.streetDataList.Single().Intensity);
+                Assert.Equal("Kortrijksesteenweg", frm.streetDataList.Single().Street);
+                Assert.True(frm.bChanges);
+
+                AnswerStreetDialog(Helpers.Field<ToolStripButton>(frm, "tsbAdd"), dialog => Helpers.Field<ComboBox>(dialog, "cboStreet").Text = "Nieuwstraat");
+                Assert.Single(frm.streetDataList);
+            }
+            finally
+            {
+                frm.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Clicks Add or Edit and answers the street dialog that it shows with ShowDialog: fill
+        /// changes the fields, then OK is clicked. A fault in fill still closes the dialog.
+        /// </summary>
+        private static void AnswerStreetDialog(ToolStripButton button, Action<frmAddOrModifyStreet> fill)
+        {
+            Exception fault = null;
+            EventHandler answer = (sender, e) =>
+            {
+                frmAddOrModifyStreet dialog = Application.OpenForms.OfType<frmAddOrModifyStreet>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                try
+                {
+                    fill(dialog);
+                    Helpers.Field<Button>(dialog, "cmdOK").PerformClick();
+                }
+                catch (Exception ex)
+                {
+                    fault = ex;
+                    dialog.Close();
+                }
+            };
+            Application.Idle += answer;
+            try
+            {
+                button.PerformClick();
+            }
+            finally
+            {
+                Application.Idle -= answer;
+            }
+            if (fault != null)
+                throw fault;
+        }
+
         /// <summary>
         /// Opens the car file as File > Open does; a file with faults would stop at a message box.
         /// </summary>
