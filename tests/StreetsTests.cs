@@ -171,16 +171,19 @@ namespace SELRETRO.CAR.Vlaanderen.Tests
 
         /// <summary>
         /// Clicks Add or Edit and answers the street dialog that it shows with ShowDialog: fill
-        /// changes the fields, then OK is clicked. A fault in fill still closes the dialog.
+        /// changes the fields, then OK is clicked once. A fault in fill still closes the dialog.
         /// </summary>
         private static void AnswerStreetDialog(ToolStripButton button, Action<frmAddOrModifyStreet> fill)
         {
             Exception fault = null;
-            EventHandler answer = (sender, e) =>
+            EventHandler answer = null;
+            answer = (sender, e) =>
             {
                 frmAddOrModifyStreet dialog = Application.OpenForms.OfType<frmAddOrModifyStreet>().FirstOrDefault(f => f.Visible);
                 if (dialog == null)
                     return;
+                // Answered once: a second OK would compare against the values the first one wrote.
+                Application.Idle -= answer;
                 try
                 {
                     fill(dialog);
