@@ -45,13 +45,28 @@ namespace SELRETRO.CAR.Vlaanderen.Tests
         }
 
         [Fact]
-        public void BackgroundConcentrationsAreThoseOfTheAskedYear()
+        public void BackgroundConcentrationsAndWindSpeedsAreThoseOfTheAskedYear()
         {
             List<BackgroundConc> year2019 = BackgroundConc.getBGConcList(2019);
             Assert.Equal(45, year2019.Count);
             Assert.Equal(24, year2019.Single(b => b.IX == 1 && b.IY == 1 && b.Pollutant == "NO2").Concentration);
             Assert.Equal(22, BackgroundConc.getBGConcList(2020).Single(b => b.IX == 1 && b.IY == 1 && b.Pollutant == "NO2").Concentration);
             Assert.Empty(BackgroundConc.getBGConcList(2030));
+
+            List<WindSpeed> wind2020 = WindSpeed.getWindspeedList(2020);
+            Assert.Equal(9, wind2020.Count);
+            Assert.All(wind2020, w => Assert.Equal(2020, w.Year));
+            Assert.Equal(4.2, WindSpeed.getWindSpeed(wind2020, 150500, 210500, GridExtent.Get()));
+            Assert.Empty(WindSpeed.getWindspeedList(2030));
+        }
+
+        [Fact]
+        public void EmptyCodeListFieldsTakeTheirDefaults()
+        {
+            Helpers.Execute("UPDATE tblPollutants SET EmissionCalc = NULL WHERE Pollutant = 'EC'");
+            Helpers.Execute("UPDATE CVS_ROADTYPE SET STATUS = NULL WHERE CODELETTER = '4'");
+            Assert.Equal(new[] { "EC 0", "NO2 1", "O3 0", "PM10 1", "PM25 1" }, Pollutant.Get().Select(p => p.Description + " " + p.EmissionCalc));
+            Assert.Equal(1, RoadType.Get().Single(r => r.CodeLetter == "4").Status);
         }
 
         [Fact]

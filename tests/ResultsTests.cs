@@ -74,6 +74,14 @@ namespace SELRETRO.CAR.Vlaanderen.Tests
         }
 
         [Fact]
+        public void AStreetWithoutAWindSpeedGetsItsBackgroundAlone()
+        {
+            Helpers.Execute("DELETE FROM tblMeteo WHERE IX = 1 AND IY = 1");
+            ResultData street = Calculate("2019")[0];
+            Assert.Equal(new[] { 24m, 20m, 12m, 1.2m }, new[] { street.NO2_AVG, street.PM10_AVG, street.PM25_AVG, street.EC_AVG });
+        }
+
+        [Fact]
         public void ExportHoldsTheHeadingsAndTheShownValues()
         {
             Calculate("2019");

@@ -21,7 +21,7 @@ namespace SELRETRO.CAR.Vlaanderen
         {
             GridExtent gridExt = null;
             // An aggregate query always returns one row. On an empty tblGrid that row holds nulls,
-            // and the Parse calls below then throw FormatException.
+            // and the default extent is returned.
             string strSQL = "SELECT Min(tblGrid.IX) AS MinIX, Max(tblGrid.IX) AS MaxIX, Min(tblGrid.IY) AS MinIY, Max(tblGrid.IY) AS MaxIY," +
                 " Min(tblGrid.X) AS MinX, Max(tblGrid.X) AS MaxX, Min(tblGrid.Y) AS MinY, Max(tblGrid.Y) AS MaxY" +
                 " FROM tblGrid";
@@ -32,6 +32,7 @@ namespace SELRETRO.CAR.Vlaanderen
                     // With no rows the result is a default extent with every field zero, not null.
                     if ((dr == null) || (!dr.HasRows)) return new GridExtent();
                     dr.Read();
+                    if (dr.IsDBNull(0)) return new GridExtent();
                     gridExt = new GridExtent { XMin = double.Parse(dr["MinX"].ToString()), 
                                                 XMax = double.Parse(dr["MaxX"].ToString()), 
                                                 YMin = double.Parse(dr["MinY"].ToString()),

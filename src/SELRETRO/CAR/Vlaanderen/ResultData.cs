@@ -142,6 +142,12 @@ namespace SELRETRO.CAR.Vlaanderen
 
             speedTypeList = CodeList.SpeedType.Get();
 
+            if (speedTypeList == null || speedTypeList.Count <= 0)
+            {
+                MessageBox.Show(Global.ResourceMgr.GetString("EmptySpeedTypeList"), Global.ResourceMgr.GetString("ProductTitle"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return null;
+            }
+
             foreach (StreetData std in streetDataList)
             {
 
@@ -224,9 +230,9 @@ namespace SELRETRO.CAR.Vlaanderen
 
             double dFregio = 0;
 
-            // Zero wind speed leaves the regional factor at 0, which removes the street
-            // contribution. Example: 4 m/s gives 5/4 = 1.25, and the sentinel -1 gives -5.
-            if (wSpeed != 0)
+            // Zero wind speed, or the sentinel -1 of a failed lookup, leaves the regional factor at
+            // 0, which removes the street contribution. Example: 4 m/s gives 5/4 = 1.25.
+            if (wSpeed > 0)
             {
                 dFregio = 5 / wSpeed;
             }

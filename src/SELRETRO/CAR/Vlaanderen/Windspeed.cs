@@ -17,8 +17,7 @@ namespace SELRETRO.CAR.Vlaanderen
         public double Windspeed { get; set; }
         public int Year { get; set; }
         /// <summary>
-        /// The query has no year filter, so rows for every year in tblMeteo are returned, each
-        /// carrying its own Year.
+        /// Returns the rows of tblMeteo for the given year, each carrying its own Year.
         /// </summary>
         public static List<WindSpeed> getWindspeedList(int Year)
         {
@@ -27,9 +26,11 @@ namespace SELRETRO.CAR.Vlaanderen
             string strSQL = "SELECT tblMeteo.IX as IX,  tblMeteo.IY as IY,  tblGrid.X as XCOORD, tblGrid.Y as YCOORD, tblMeteo.Windspeed as Windspeed, tblMeteo.Year as Yr" +
             " FROM tblMeteo, tblGrid" +
             " WHERE tblMeteo.IX = tblGrid.IX" +
-            " AND tblMeteo.IY = tblGrid.IY";
+            " AND tblMeteo.IY = tblGrid.IY" +
+            " AND tblMeteo.Year = ?";
             using (OleDbCommand cmd = new OleDbCommand(strSQL, Global.conn))
             {
+                cmd.Parameters.AddWithValue("@Year", Year);
                 using (OleDbDataReader dr = cmd.ExecuteReader())
                 {
                     if ((dr == null) || (!dr.HasRows)) return new List<WindSpeed>();

@@ -116,7 +116,7 @@ namespace SELRETRO.CAR.Vlaanderen.CodeList
                         {
                             _code = long.Parse(reader[0].ToString()),
                             _description = (reader[1] == null) ? "" : reader[1].ToString(),
-                            _emissionCalc = (reader[2] == null) ? 0 : int.Parse(reader[2].ToString()),
+                            _emissionCalc = (reader[2] is DBNull) ? 0 : int.Parse(reader[2].ToString()),
                         };
                         rtype.Add(rs);
                     }
@@ -180,7 +180,7 @@ namespace SELRETRO.CAR.Vlaanderen.CodeList
                             _code = long.Parse(reader["CODE"].ToString()),
                             _codeLetter = (reader["CODELETTER"] == null) ? "" : reader["CODELETTER"].ToString(),
                             _description = (reader[description] == null) ? "" : reader[description].ToString(),
-                            _status = int.Parse((reader["STATUS"] == null) ? "1" : reader["STATUS"].ToString()),
+                            _status = int.Parse((reader["STATUS"] is DBNull) ? "1" : reader["STATUS"].ToString()),
                         };
                         rtype.Add(rs);
                     }
