@@ -77,6 +77,45 @@ namespace SELRETRO.CAR.Vlaanderen.Tests
         }
 
         [Fact]
+        public void NewSavesThePendingChangesOfTheOpenCarFileFirst()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            string carFile = Path.Combine(folder, "streets.txt");
+            string newFile = Path.Combine(folder, "new.txt");
+            StreetData.WriteStreetDataToTextFile(carFile, new List<StreetData> { StreetsTests.Street("Gent", "Kortrijksesteenweg") });
+            string kept = Settings.Default.RecentCarDocuments;
+            frmMain main = ShowMain();
+            try
+            {
+                typeof(frmMain).GetMethod("OpenStreetFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { carFile });
+                frmStreets streets = frmStreets.Instance;
+                Helpers.Field<BrightIdeasSoftware.ObjectListView>(streets, "olvDetails").Items[0].Selected = true;
+                Helpers.Field<ToolStripButton>(streets, "tsbCopy").PerformClick();
+                Helpers.Field<ToolStripButton>(streets, "tsbPaste").PerformClick();
+
+                // The file dialog is answered with the new file's name.
+                Helpers.AnswerDialog(Helpers.Field<ToolStripMenuItem>(main, "tsmiNew"), dialog => dialog.Text == "Create a car file", dialog =>
+                {
+                    dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = newFile;
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                });
+
+                Assert.Equal(3, File.ReadAllLines(carFile).Length);
+                Assert.Equal(newFile, streets.carFileName);
+                Assert.False(streets.bChanges);
+                Assert.Equal("Street air quality calculation version 3.0", File.ReadAllText(newFile));
+            }
+            finally
+            {
+                main.Dispose();
+                Settings.Default.RecentCarDocuments = kept;
+                Settings.Default.Save();
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void AboutShowsTheTitleAndVersionAndExitClosesTheMainWindow()
         {
             frmMain main = ShowMain();

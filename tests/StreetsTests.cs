@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using Xunit;
@@ -116,11 +118,59 @@ namespace SELRETRO.CAR.Vlaanderen.Tests
                 frm.saveCarFile();
                 Assert.False(frm.bChanges);
                 Assert.Equal(6, File.ReadAllLines(carFile).Length);
+
+                // Ctrl+C and Ctrl+V mark the change as the buttons do.
+                list.SelectedIndices.Clear();
+                list.Items[1].Selected = true;
+                PressControlAnd(frm, Keys.C);
+                PressControlAnd(frm, Keys.V);
+                Assert.Equal(6, list.Items.Count);
+                Assert.True(frm.bChanges);
+                Assert.False(Helpers.Field<Button>(frm, "cmdNext").Enabled);
+
+                // A row copied from this file is pasted into a new one, as File > New starts it.
+                list.SelectedIndices.Clear();
+                list.Items[0].Selected = true;
+                PressControlAnd(frm, Keys.C);
+                frm.saveCarFile();
+                frm.carFileName = carFile + ".new";
+                frm.bNewCarFile = true;
+                frm.initializeStreetData();
+                Helpers.Field<ToolStripButton>(frm, "tsbPaste").PerformClick();
+                Assert.Equal(new long[] { 1 }, frm.streetDataList.Select(s => s.Id));
+                Assert.Single(list.Items);
             }
             finally
             {
                 frm.Dispose();
+                File.Delete(carFile + ".new");
             }
+        }
+
+        [Fact]
+        public void AStreetsFormWithoutAFileClosesAtOnce()
+        {
+            frmStreets frm = frmStreets.Instance;
+            frm.carFileName = "";
+            // A fault in Load reaches the application's handler, not the caller of Show.
+            Exception fault = null;
+            ThreadExceptionEventHandler record = (sender, e) => fault = e.Exception;
+            Application.ThreadException += record;
+            try
+            {
+                frm.Show();
+            }
+            finally
+            {
+                Application.ThreadException -= record;
+            }
+            Assert.Null(fault);
+            Assert.True(frm.IsDisposed);
+        }
+
+        private static void PressControlAnd(frmStreets frm, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { new KeyEventArgs(Keys.Control | key) });
         }
 
         [Fact]
@@ -170,42 +220,16 @@ namespace SELRETRO.CAR.Vlaanderen.Tests
         }
 
         /// <summary>
-        /// Clicks Add or Edit and answers the street dialog that it shows with ShowDialog: fill
-        /// changes the fields, then OK is clicked once. A fault in fill still closes the dialog.
+        /// Clicks Add or Edit and answers the street dialog that it shows: fill changes the fields,
+        /// then OK is clicked.
         /// </summary>
         private static void AnswerStreetDialog(ToolStripButton button, Action<frmAddOrModifyStreet> fill)
         {
-            Exception fault = null;
-            EventHandler answer = null;
-            answer = (sender, e) =>
+            Helpers.AnswerDialog(button, form => form is frmAddOrModifyStreet, dialog =>
             {
-                frmAddOrModifyStreet dialog = Application.OpenForms.OfType<frmAddOrModifyStreet>().FirstOrDefault(f => f.Visible);
-                if (dialog == null)
-                    return;
-                // Answered once: a second OK would compare against the values the first one wrote.
-                Application.Idle -= answer;
-                try
-                {
-                    fill(dialog);
-                    Helpers.Field<Button>(dialog, "cmdOK").PerformClick();
-                }
-                catch (Exception ex)
-                {
-                    fault = ex;
-                    dialog.Close();
-                }
-            };
-            Application.Idle += answer;
-            try
-            {
-                button.PerformClick();
-            }
-            finally
-            {
-                Application.Idle -= answer;
-            }
-            if (fault != null)
-                throw fault;
+                fill((frmAddOrModifyStreet)dialog);
+                Helpers.Field<Button>(dialog, "cmdOK").PerformClick();
+            });
         }
 
         /// <summary>

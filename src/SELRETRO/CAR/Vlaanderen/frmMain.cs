@@ -68,6 +68,7 @@ namespace SELRETRO.CAR.Vlaanderen
                string.IsNullOrEmpty(Settings.Default.company))
             {
                 Application.Exit();
+                return;
             }
                        
             string sDatabaseLocation = "";
@@ -140,6 +141,13 @@ namespace SELRETRO.CAR.Vlaanderen
             this.SaveRecentDocuments(sFileToOpen);
 
             frmStreets frm = frmStreets.Instance;
+
+            // Pending changes are saved to the current file, as on Open, before the file name is
+            // replaced.
+            if (frm.Initialized == true && frm.bChanges == true)
+            {
+                frm.saveCarFile();
+            }
 
             frm.carFileName = sFileToOpen;
             frm.MdiParent = this;
@@ -246,6 +254,7 @@ namespace SELRETRO.CAR.Vlaanderen
                 sFileToOpen = oDlg.FileName;
             }            
 
+            oDlg.Dispose();
             return sFileToOpen;
         }
 

@@ -11,7 +11,7 @@ namespace SELRETRO.CAR.Vlaanderen
     public partial class frmStreets : Form
     {
         /// <summary>
-        /// Set by adds, edits, deletes and the Paste button, and cleared only by a save. While set,
+        /// Set by adds, edits, deletes and pastes, and cleared only by a save. While set,
         /// Next stays disabled and closing asks to save.
         /// </summary>
         internal bool bChanges;
@@ -72,6 +72,7 @@ namespace SELRETRO.CAR.Vlaanderen
             if (string.IsNullOrEmpty(carFileName))
             {
                 this.Close();
+                return;
             }
 
             if (bNewCarFile)
@@ -232,6 +233,7 @@ namespace SELRETRO.CAR.Vlaanderen
                     olvDetails.SetObjects(streetDataList);
                     olvDetails.BuildList(true);
                 }
+                cmdNext.Enabled = streetDataList != null && streetDataList.Count > 0 && !bChanges;
             }
             finally
             {
@@ -250,7 +252,7 @@ namespace SELRETRO.CAR.Vlaanderen
                 if (MessageBox.Show(Global.ResourceMgr.GetString("SaveChanges"), Global.ResourceMgr.GetString("ProductTitle"),
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    StreetData.WriteStreetDataToTextFile(txtStreetFile.Text, streetDataList);
+                    saveCarFile();
                 }
             }
 
@@ -425,7 +427,7 @@ namespace SELRETRO.CAR.Vlaanderen
         private void tsbPaste_Click(object sender, EventArgs e)
         {
             Paste();
-            // The flag is set after Paste returns, so Next is recomputed here with the new value.
+            // The flag is set here as well, so Next is recomputed here with the new value.
             bChanges = true;
             tsbSave.Enabled = true;
             cmdNext.Enabled = streetDataList != null && streetDataList.Count > 0 && !bChanges;
@@ -435,6 +437,13 @@ namespace SELRETRO.CAR.Vlaanderen
         {
             if (ClippedData == null)
                 return;
+
+            // A new car file has no list yet; it gets one, shown in the grid.
+            if (streetDataList == null)
+            {
+                streetDataList = new List<StreetData>();
+                olvDetails.SetObjects(streetDataList);
+            }
 
             // Pasted rows are numbered after the current highest Id. With Ids 1, 2 and 7 present,
             // two pasted rows get 8 and 9.
@@ -447,6 +456,8 @@ namespace SELRETRO.CAR.Vlaanderen
 
             streetDataList.AddRange(ClippedData);
             olvDetails.BuildList(true);//ReBuild List
+            bChanges = true;
+            tsbSave.Enabled = true;
 
             // The clipped clones are now list members. Pasting them again would add the same
             // instances twice and renumber the rows already pasted.
