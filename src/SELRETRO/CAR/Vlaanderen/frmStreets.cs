@@ -262,7 +262,6 @@ namespace SELRETRO.CAR.Vlaanderen
         private void tsbAdd_Click(object sender, EventArgs e)
         {
             AddOrModify(true);
-            cmdNext.Enabled = streetDataList != null && streetDataList.Count > 0 && !bChanges;
         }
 
         private void tsbEdit_Click(object sender, EventArgs e)
@@ -427,10 +426,6 @@ namespace SELRETRO.CAR.Vlaanderen
         private void tsbPaste_Click(object sender, EventArgs e)
         {
             Paste();
-            // The flag is set here as well, so Next is recomputed here with the new value.
-            bChanges = true;
-            tsbSave.Enabled = true;
-            cmdNext.Enabled = streetDataList != null && streetDataList.Count > 0 && !bChanges;
         }
 
         private void Paste()
