@@ -156,13 +156,13 @@ namespace SELRETRO.CAR.Vlaanderen
             }
             StreetData sd = toEdit as StreetData;
 
-            frmAddOrModifyStreet fromAddOrModify = new frmAddOrModifyStreet();
-            fromAddOrModify.StartPosition = FormStartPosition.CenterParent;
+            frmAddOrModifyStreet frmAddOrModify = new frmAddOrModifyStreet();
+            frmAddOrModify.StartPosition = FormStartPosition.CenterParent;
             try
             {
-                fromAddOrModify.streetData = sd;
+                frmAddOrModify.streetData = sd;
 
-                fromAddOrModify.ShowDialog(this);
+                frmAddOrModify.ShowDialog(this);
 
                 if (sd != null && sd.Id > 0)
                 {
@@ -204,7 +204,7 @@ namespace SELRETRO.CAR.Vlaanderen
 
                         // Only a change reported by the dialog marks the data as changed. Closing
                         // the dialog without edits leaves Save as it was.
-                        if (fromAddOrModify.bModified && !bChanges)
+                        if (frmAddOrModify.bModified && !bChanges)
                         {
                             bChanges = true;
                             tsbSave.Enabled = true;
@@ -239,7 +239,7 @@ namespace SELRETRO.CAR.Vlaanderen
             {
                 // A form shown with ShowDialog is not disposed when it closes, so it is disposed
                 // here.
-                fromAddOrModify.Dispose();
+                frmAddOrModify.Dispose();
             }
 
         }
