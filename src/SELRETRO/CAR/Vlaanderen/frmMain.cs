@@ -187,7 +187,7 @@ namespace SELRETRO.CAR.Vlaanderen
                 return;
             }
                 
-            this.OpenStreetFile(carFilePath.ToString());
+            this.OpenStreetFile(carFile);
         }
 
         private void OpenStreetFile(string fileName)
@@ -270,7 +270,7 @@ namespace SELRETRO.CAR.Vlaanderen
             {
                 ToolStripItem tsi = tsmiFile.DropDownItems[i];
 
-                if (tsi is ToolStripMenuItem && ((ToolStripMenuItem)tsi).Name.StartsWith("CastorTemp"))
+                if (tsi is ToolStripMenuItem && tsi.Name.StartsWith("CastorTemp"))
                 {
                     onDeleteIdx.Add(i);
                 }
@@ -324,11 +324,11 @@ namespace SELRETRO.CAR.Vlaanderen
         /// </summary>
         private void SaveRecentDocuments(string filePath)
         {
-            string docuemts = Settings.Default.RecentCarDocuments;
+            string documents = Settings.Default.RecentCarDocuments;
 
-            if( docuemts.Contains('?'))
+            if( documents.Contains('?'))
             {
-                List<string> contents = docuemts.Split(new char[] { '?' }).ToList();
+                List<string> contents = documents.Split(new char[] { '?' }).ToList();
 
                 // In the multi-entry case the duplicate check is an exact match. In the
                 // single-entry case below it ignores case.
@@ -345,17 +345,17 @@ namespace SELRETRO.CAR.Vlaanderen
                 // and 7 stored, the oldest 2 are dropped and the new path is added, leaving 6.
                 if (contents.Count() > recentDocuments)
                 {
-                    docuemts = string.Join("?", contents.Skip(contents.Count() - recentDocuments).ToArray());
+                    documents = string.Join("?", contents.Skip(contents.Count() - recentDocuments).ToArray());
                 }
             }
             else
             {
-                if (string.Equals(docuemts, filePath, StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(documents, filePath, StringComparison.OrdinalIgnoreCase))
                     return;
             }
 
             // An empty list stores the path alone, with no leading '?'.
-            Settings.Default.RecentCarDocuments = string.IsNullOrEmpty(docuemts) ? filePath : string.Format("{0}?{1}", docuemts, filePath);
+            Settings.Default.RecentCarDocuments = string.IsNullOrEmpty(documents) ? filePath : string.Format("{0}?{1}", documents, filePath);
             Settings.Default.Save();
         }
 
@@ -367,17 +367,17 @@ namespace SELRETRO.CAR.Vlaanderen
         {
             Dictionary<string,string> documentCollection = new Dictionary<string,string>();
 
-            string docuemts = Settings.Default.RecentCarDocuments;
-            if (string.IsNullOrEmpty(docuemts))
+            string documents = Settings.Default.RecentCarDocuments;
+            if (string.IsNullOrEmpty(documents))
                 return documentCollection;
 
-            if (!docuemts.Contains('?'))
+            if (!documents.Contains('?'))
             {
-                documentCollection.Add(docuemts, Path.GetFileNameWithoutExtension(docuemts));
+                documentCollection.Add(documents, Path.GetFileNameWithoutExtension(documents));
             }
             else
             {
-                foreach (string item in docuemts.Split(new char[] { '?' }).ToList().OrderBy(f => f.ToUpper()))
+                foreach (string item in documents.Split(new char[] { '?' }).ToList().OrderBy(f => f.ToUpper()))
                 {
                     if (!documentCollection.ContainsKey(item))
                         documentCollection.Add(item, Path.GetFileNameWithoutExtension(item));
