@@ -76,8 +76,6 @@ namespace SELRETRO.CAR.Vlaanderen
         public static List<ResultData> getEmissionResult(List<StreetData> streetDataList, int year
             , double PFactor, double MFactor, double HFactor, double ABFactor)
         {
-            int outyear = 0;
-
             int intId = 1;
                         
             Em_PFactor = PFactor;
@@ -86,8 +84,6 @@ namespace SELRETRO.CAR.Vlaanderen
             Em_ABFactor = ABFactor;
 
             List<ResultData> resultlist = new List<ResultData>();
-
-            outyear = year;
 
             pollutantList = CodeList.Pollutant.Get();           
 
@@ -122,7 +118,7 @@ namespace SELRETRO.CAR.Vlaanderen
                 return null;
             }
 
-            windSpeedList = WindSpeed.getWindspeedList(outyear);
+            windSpeedList = WindSpeed.getWindspeedList(year);
 
             if (windSpeedList == null || windSpeedList.Count <= 0)
             {
@@ -615,7 +611,7 @@ namespace SELRETRO.CAR.Vlaanderen
                 result += 1;
             }
 
-            return (double)result;
+            return result;
 
         }
 
@@ -741,7 +737,7 @@ namespace SELRETRO.CAR.Vlaanderen
                 // it.
                 if (d2c == 0)
                 {
-                    return (double)0;
+                    return 0;
                 }
                 dDilutionFactor = A * getPower(d2c, (B) * ((d2c + E) / d2c)) * ((C * d2c) + D);
             }
